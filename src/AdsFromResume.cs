@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class AdsFromResume : MonoBehaviour
+{
+	public static float preTime;
+	public static bool bShowAdsFromResume;
+}

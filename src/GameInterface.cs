@@ -1,0 +1,6 @@
+public abstract class GameInterface
+{
+	public static GameInterface gameInterface;
+
+	public abstract void AddCoins (int coins);
+}

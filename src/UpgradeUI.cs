@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class UpgradeUI : MonoBehaviour
+{
+	public static UpgradeUI upgradeUIScript;
+	public GameObject upgradeObj;
+
+	void Awake ()
+	{
+		upgradeUIScript = this;
+	}
+
+	public void ShowUpgrade (bool bShow)
+	{
+		upgradeObj.SetActive (bShow);
+	}
+}
