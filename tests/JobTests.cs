@@ -1,8 +1,13 @@
 using System;
 using System.IO;
+using ChartboostSDK;
+using GoogleMobileAds.Api;
 using UnityEngine;
+using UnityEngine.Advertisements;
+using UnityEngine.SceneManagement;
 using Xunit;
 
+// The engine's state is static: the tests of this one class run one at a time, each on a new scene.
 public class JobTests
 {
 	StringWriter output = new StringWriter ();
@@ -11,23 +16,26 @@ public class JobTests
 	{
 		Console.SetOut (output);
 		PlayerRManager.player = new PlayerR ();
+		GameR.SetGameState (GameState.NORMAL);
+		PopUp.showCount = 0;
+		Ads.showAdsCount = 0;
+		RewardBasedVideoAd.Instance = new RewardBasedVideoAd ();
+		Advertisement.fill = true;
+		Advertisement.result = ShowResult.Finished;
+		Chartboost.fill = true;
+		SceneManager.LoadScene (0);
+		Time.time = 1;
 	}
 
 	[Fact]
 	public void FreeCoinsAreAddedWithAMessage ()
 	{
-		GameInterface.gameInterface = new GameInterfaceImp ();
-		ShowMessage message = new GameObject ("Message").AddComponent<ShowMessage> ();
-		message.msgLabel = new GameObject ("MessageText").AddComponent<UILabel> ();
-		StoreFps1 store = new GameObject ("Store").AddComponent<StoreFps1> ();
-		store.coinsLabel = new GameObject ("StoreCoins").AddComponent<UILabel> ();
-		message.gameObject.SendMessage ("Awake");
-		store.gameObject.SendMessage ("Awake");
+		new EditorScene ();
 
-		new GameObject ("Ads").AddComponent<Ads> ().ShowRewordAds ();
+		Ads.ads.ShowRewordAds ();
 
 		Assert.Equal (5000, PlayerRManager.player.coins);
-		Assert.Equal ("获得 5000 金币.", message.msgLabel.text);
-		Assert.Equal ("5000", store.coinsLabel.text);
+		Assert.Contains ("[MessageText] 获得 5000 金币.", output.ToString ());
+		Assert.Contains ("[StoreCoins] 5000", output.ToString ());
 	}
 }
