@@ -58,7 +58,7 @@ public class NewPGiftUI : MonoBehaviour {
 		}
 		else if ("Get".Equals(name))
 		{
-			
+			getNewPGiftRet();
 		}
 	}
 	
