@@ -7,7 +7,7 @@ using UnityEngine;
 public class EditorScene
 {
 	public List<GameObject> objects = new List<GameObject> ();
-	public GameObject upgradeButton, getButton, giftCloseButton, game1Button, game2Button, popUpCloseButton;
+	public GameObject upgradeButton, backButton, getButton, giftCloseButton, game1Button, game2Button, popUpCloseButton;
 	public EffectsManagerR effects;
 	public Transform firePoint;
 	public WeaponEffects weaponEffects;
@@ -30,6 +30,7 @@ public class EditorScene
 		attribute.level = Label ("Level");
 		attribute.defense = Add ("Defense").AddComponent<UISlider> ();
 		upgradeButton = Button ("UpgradeDefense", attribute.AttributeBtnResponse);
+		backButton = Button ("Back", attribute.AttributeBtnResponse);
 		Add ("Upgrade").AddComponent<UpgradeUI> ().upgradeObj = Add ("UpgradePanel");
 
 		NewPGiftUI gift = Add ("NewPGift").AddComponent<NewPGiftUI> ();
