@@ -9,10 +9,6 @@ public class AdmobAdsI : MonoBehaviour
 	public RewardBasedVideoAd rewardBasedVideo;
 	public static BannerView _bannerView;
 
-	public AdmobAdsI ()
-	{
-	}
-
 	public void init ()
 	{
 		try {
@@ -160,7 +156,7 @@ public class AdmobAdsI : MonoBehaviour
 		}
 	}
 
-	public void HandleOnAdOpened (object sender, System.EventArgs args)
+	public void HandleOnAdOpened (object sender, EventArgs args)
 	{
 		// Clearing the flag before the callback means that HandleOnAdOpened or the timeout,
 		// whichever comes first, runs OnEventTrg at most once per show.
@@ -172,7 +168,7 @@ public class AdmobAdsI : MonoBehaviour
 		}
 	}
 
-	public void HandleOnAdClosed (object sender, System.EventArgs args)
+	public void HandleOnAdClosed (object sender, EventArgs args)
 	{
 		LogsLc.Log ("HandleOnAdClosed");
 		loadAdmob ();
