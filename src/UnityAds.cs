@@ -17,9 +17,9 @@ public class UnityAds : MonoBehaviour
 		{
 			// Set before Initialize so the instance exists even if initialization throws.
 			unityads = this;
-			string text = AdsIds.unityId;
-			Debug.Log(string.Format("Initialize Unity Ads using Game ID {0} with Test Mode {1}.", text, (!enableTestMode) ? "disabled" : "enabled"));
-			Advertisement.Initialize(text, enableTestMode);
+			string gameId = AdsIds.unityId;
+			Debug.Log(string.Format("Initialize Unity Ads using Game ID {0} with Test Mode {1}.", gameId, enableTestMode ? "enabled" : "disabled"));
+			Advertisement.Initialize(gameId, enableTestMode);
 		}
 		catch (Exception)
 		{
