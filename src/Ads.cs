@@ -48,8 +48,7 @@ public class Ads : AdsFromResume
 	public void ShowRewordAds()
 	{
 		preTime = Time.time;
-		int rd = UnityEngine.Random.Range(0, 3);
-		ShowRewordAds(rd);
+		ShowRewordAds(UnityEngine.Random.Range(0, 3));
 	}
 
 	public void ShowRewordAdsChartboost()
@@ -231,13 +230,13 @@ public class Ads : AdsFromResume
 	public void yuanlaideshowFullScreenAds(Action action)
 	{
 		preTime = Time.time;
-		int num = UnityEngine.Random.Range(0, 5);
+		int rd = UnityEngine.Random.Range(0, 5);
 		if (showAdsCount == 0)
 		{
 			// The first call in a session always leads with Chartboost.
-			num = 1;
+			rd = 1;
 		}
-		showFullScreenAds(num, action);
+		showFullScreenAds(rd, action);
 		showAdsCount++;
 		if (!AdmobAdsI.bShowAdmobIng && action != null)
 		{
