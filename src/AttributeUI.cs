@@ -40,7 +40,7 @@ public class AttributeUI : MonoBehaviour
 			// Every a, b, c and d in the template is replaced, in this order. The inserted numbers
 			// hold no letters, so later replacements never alter them.
 			cmode.text = GameStringR.TJResult.Replace("a", "" + player.CWin).Replace("b", "" + player.CLost).Replace("c", "" + player.CKills).Replace("d", "" + player.CHeadShots);
-			emode.text = string.Concat(GameStringR.TJBestResult, player.EKills);
+			emode.text = GameStringR.TJBestResult + player.EKills;
 			zmode.text = "等级:" + GameR.modeManager.zombieModeLevel;
             level.text = "" + PlayerRManager.player.level;
             defense.value = PlayerRManager.player.levelUpgrade;
