@@ -35,10 +35,10 @@ public class WeaponEffects : MonoBehaviour
 	{
 		Debug.Log(hit.collider.gameObject.tag);
 
-		PlayerWeapons weaponCount = weaponObj.GetComponentInChildren<PlayerWeapons>();
+		PlayerWeapons playerWeapons = weaponObj.GetComponentInChildren<PlayerWeapons>();
 		// This runs before the tag check, so weaponObj needs a PlayerWeapons child with a valid
 		// currentWeapon even for skipped hits.
-		WeaponBehavior behavior = weaponCount.weaponOrder[weaponCount.currentWeapon].GetComponent<WeaponBehavior>();
+		WeaponBehavior behavior = playerWeapons.weaponOrder[playerWeapons.currentWeapon].GetComponent<WeaponBehavior>();
 
 		switch(hit.collider.gameObject.tag)
 		{
