@@ -51,12 +51,12 @@ public class NewPGiftUI : MonoBehaviour {
 	
 	public void NewPGiftBtnResponse()
 	{
-		string name = BtnClick.btnname;
-		if ("Close".Equals(name))	//关闭按钮
+		string btnname = BtnClick.btnname;
+		if ("Close".Equals(btnname))	//关闭按钮
 		{		
 			ShowNewPGiftUI(false);
 		}
-		else if ("Get".Equals(name))
+		else if ("Get".Equals(btnname))
 		{
 			getNewPGiftRet();
 		}
