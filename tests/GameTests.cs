@@ -8,11 +8,11 @@ using UnityEngine.SceneManagement;
 using Xunit;
 
 // The engine's state is static: the tests of this one class run one at a time, each on a new scene.
-public class JobTests
+public class GameTests
 {
 	StringWriter output = new StringWriter ();
 
-	public JobTests ()
+	public GameTests ()
 	{
 		Console.SetOut (output);
 		PlayerRManager.player = new PlayerR ();
